@@ -1,0 +1,7 @@
+namespace NorvaTra.ViewModels
+{
+    public class SettingsViewModel
+    {
+        public string NotificationFrequency { get; set; }
+    }
+}
