@@ -9,7 +9,7 @@ namespace NorvaTra.Models
 
     public enum LoginAction
     {
-        NoAction, Logout, Login, UpdatePlatformAndLogin
+        NoAction, Logout, Login, UpdatePlatformAndLogin, LoginSuccessfull
     }
 
     /// <summary>

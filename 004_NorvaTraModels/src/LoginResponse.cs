@@ -1,0 +1,6 @@
+namespace NorvaTra.Models
+{
+    public class LoginResponse
+    {
+    }
+}

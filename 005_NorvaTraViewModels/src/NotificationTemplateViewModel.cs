@@ -1,0 +1,6 @@
+namespace NorvaTra.ViewModels
+{
+    public class NotificationTemplateViewModel
+    {
+    }
+}
