@@ -1,8 +1,11 @@
 using Android.App;
 using Android.Content;
 using Android.OS;
+using NorvaTra.Droid.Services;
+using NorvaTra.Models;
 using NorvaTra.Services;
 using System;
+using Xamarin.Essentials;
 using Xamarin.Forms;
 
 namespace NorvaTra.Droid
@@ -11,13 +14,20 @@ namespace NorvaTra.Droid
     {
         public void Off()
         {
+            var pendingIntent = PendingIntent.GetBroadcast(Forms.Context, 0, new Intent(Forms.Context, typeof(AlarmReceiver)), PendingIntentFlags.UpdateCurrent);
+            ((AlarmManager)Forms.Context.GetSystemService(Context.AlarmService)).Cancel(pendingIntent);
+            Preferences.Remove(AppConstants.ReminderTitleKey);
+            Preferences.Remove(AppConstants.ReminderTextKey);
         }
 
         public void On(string title, string text)
         {
-            // Uptime in milliseconds plus 10 s, used as both first trigger and repeat interval;
-            // uptime 60,000 gives 70,000.
-            long interval = SystemClock.ElapsedRealtime() + 10 * 1000;
+            // First trigger 10 s from now, then every 10 s.
+            long interval = 10 * 1000;
+
+            // Stored, so the alarm and the boot broadcast, which carries no extras, post this reminder.
+            Preferences.Set(AppConstants.ReminderTitleKey, title);
+            Preferences.Set(AppConstants.ReminderTextKey, text);
 
             var alarmIntent = new Intent(Forms.Context, typeof(AlarmReceiver));
             alarmIntent.PutExtra("message", text);
@@ -27,11 +37,17 @@ namespace NorvaTra.Droid
             // extras.
             var pendingIntent = PendingIntent.GetBroadcast(Forms.Context, 0, alarmIntent, PendingIntentFlags.UpdateCurrent);
             var alarmManager = ((AlarmManager)Forms.Context.GetSystemService(Context.AlarmService));
-            alarmManager.SetInexactRepeating(AlarmType.ElapsedRealtime, interval, interval, pendingIntent);
+            alarmManager.SetInexactRepeating(AlarmType.ElapsedRealtime, SystemClock.ElapsedRealtime() + interval, interval, pendingIntent);
         }
 
         public void Register()
         {
+            // API 26 and later drop a notification whose channel doesn't exist.
+            if ((int)Build.VERSION.SdkInt >= 26)
+            {
+                var channel = new NotificationChannel(LocalNotificationAndroid.CHANNEL_ID, AppConstants.AppName, NotificationImportance.Default);
+                ((NotificationManager)Forms.Context.GetSystemService(Context.NotificationService)).CreateNotificationChannel(channel);
+            }
         }
     }
 

@@ -18,6 +18,8 @@ namespace NorvaTra.Models
         public const string EmailKey = "email";
         public const string AppCenterDeviceId = "appcenter_device_id";
         public const string DefaultTabKeyId = "default_tab";
+        public const string ReminderTitleKey = "reminder_title";
+        public const string ReminderTextKey = "reminder_text";
     }
 
     /// <summary>

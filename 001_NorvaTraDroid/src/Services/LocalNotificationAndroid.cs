@@ -3,8 +3,10 @@ using Android.Content;
 using Android.Graphics;
 using Android.Media;
 using Android.OS;
+using NorvaTra.Models;
 using NorvaTra.Services;
 using System;
+using Xamarin.Essentials;
 
 namespace NorvaTra.Droid.Services
 {
@@ -14,7 +16,7 @@ namespace NorvaTra.Droid.Services
         /// Static, so each notification gets a new id and doesn't replace the last.
         /// </summary>
         static int notificationId = 0;
-        static readonly string CHANNEL_ID = "location_notification";
+        internal static readonly string CHANNEL_ID = "location_notification";
 
         public LocalNotificationAndroid()
         {
@@ -54,7 +56,11 @@ namespace NorvaTra.Droid.Services
         [Obsolete]
         public async void ScheduleNotification()
         {
-
+            var title = Preferences.Get(AppConstants.ReminderTitleKey, null);
+            if (title != null)
+            {
+                SendLocalNotification(title, Preferences.Get(AppConstants.ReminderTextKey, null));
+            }
         }
 
 
