@@ -70,7 +70,8 @@ namespace NorvaTra.Tests
             Device.FireAlarms();
             Device.FireAlarms();
             Assert.Equal(new[] { "Anniversary - Book a table", "Anniversary - Book a table" }, Texts());
-            Assert.Equal(Shown()[0].Id + 1, Shown()[1].Id);
+            var shown = Shown();
+            Assert.Equal(shown[0].Id + 1, shown[1].Id);
         }
 
         [Fact]
