@@ -234,11 +234,10 @@ namespace Android.App
                     return;
                 }
 
+                Console.WriteLine($"notification {id} [{notification.ChannelId}]: {notification.Extras.GetString(Notification.ExtraTitle)} - {notification.Extras.GetString(Notification.ExtraText)}");
                 active.RemoveAll(shown => shown.Id == id);
                 active.Add(new StatusBarNotification(id, notification));
             }
-
-            Console.WriteLine($"notification {id} [{notification.ChannelId}]: {notification.Extras.GetString(Notification.ExtraTitle)} - {notification.Extras.GetString(Notification.ExtraText)}");
         }
 
         public StatusBarNotification[] GetActiveNotifications()

@@ -36,11 +36,12 @@ namespace NorvaTra.Models
 
             // The resource name is the default namespace plus file name, so renaming or moving
             // config.json makes the stream null and the read fails.
-            var reader = new StreamReader(assembly.GetTypeInfo().Assembly.GetManifestResourceStream("NorvaTra.Models.config.json"));
-
-            // Property names in the JSON must match these classes; unmatched fields stay null
-            // rather than raising an error.
-            AppInfrastructure = JsonConvert.DeserializeObject<AppInfrastructure>(reader.ReadToEnd());
+            using (var reader = new StreamReader(assembly.GetTypeInfo().Assembly.GetManifestResourceStream("NorvaTra.Models.config.json")))
+            {
+                // Property names in the JSON must match these classes; unmatched fields stay null
+                // rather than raising an error.
+                AppInfrastructure = JsonConvert.DeserializeObject<AppInfrastructure>(reader.ReadToEnd());
+            }
         }
     }
 }
