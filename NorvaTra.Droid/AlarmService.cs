@@ -36,7 +36,7 @@ namespace NorvaTra.Droid
             // Request code 0 with UpdateCurrent makes each call replace the earlier intent's
             // extras.
             var pendingIntent = PendingIntent.GetBroadcast(Forms.Context, 0, alarmIntent, PendingIntentFlags.UpdateCurrent);
-            var alarmManager = ((AlarmManager)Forms.Context.GetSystemService(Context.AlarmService));
+            var alarmManager = (AlarmManager)Forms.Context.GetSystemService(Context.AlarmService);
             alarmManager.SetInexactRepeating(AlarmType.ElapsedRealtime, SystemClock.ElapsedRealtime() + interval, interval, pendingIntent);
         }
 
@@ -57,12 +57,12 @@ namespace NorvaTra.Droid
     [BroadcastReceiver, IntentFilter(new[] { Intent.ActionBootCompleted }, Priority = (int)IntentFilterPriority.Low)]
     public class AlarmReceiver : BroadcastReceiver
     {
-        readonly NorvaTra.Droid.Services.LocalNotificationAndroid _locationNotification = new NorvaTra.Droid.Services.LocalNotificationAndroid();
+        readonly LocalNotificationAndroid _localNotification = new LocalNotificationAndroid();
 
         [Obsolete]
         public override void OnReceive(Context context, Intent intent)
         {
-            _locationNotification.ScheduleNotification();
+            _localNotification.ScheduleNotification();
         }
     }
 }
