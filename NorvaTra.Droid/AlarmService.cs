@@ -43,7 +43,7 @@ namespace NorvaTra.Droid
         public void Register()
         {
             // API 26 and later drop a notification whose channel doesn't exist.
-            if ((int)Build.VERSION.SdkInt >= 26)
+            if (Build.VERSION.SdkInt >= BuildVersionCodes.O)
             {
                 var channel = new NotificationChannel(LocalNotificationAndroid.CHANNEL_ID, AppConstants.AppName, NotificationImportance.Default);
                 ((NotificationManager)Forms.Context.GetSystemService(Context.NotificationService)).CreateNotificationChannel(channel);

@@ -228,7 +228,7 @@ namespace Android.App
         {
             lock (active)
             {
-                if ((int)Build.VERSION.SdkInt >= 26 && !channels.Contains(notification.ChannelId ?? ""))
+                if (Build.VERSION.SdkInt >= BuildVersionCodes.O && !channels.Contains(notification.ChannelId ?? ""))
                 {
                     Console.WriteLine($"notification {id} dropped: no channel {notification.ChannelId}");
                     return;

@@ -38,7 +38,7 @@ namespace NorvaTra.Droid.Services
                                    .SetSmallIcon(Resource.Drawable.notification_icon);
 
                 // API 26 and later need a channel; a channel with this id must already exist.
-                if ((int)Build.VERSION.SdkInt >= 26)
+                if (Build.VERSION.SdkInt >= BuildVersionCodes.O)
                 {
                     builder.SetChannelId(CHANNEL_ID);
                 }
