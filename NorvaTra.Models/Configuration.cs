@@ -1,5 +1,4 @@
 using System.IO;
-using System.Reflection;
 using Newtonsoft.Json;
 
 namespace NorvaTra.Models
@@ -32,11 +31,11 @@ namespace NorvaTra.Models
         /// </summary>
         public static void Init()
         {
-            var assembly = typeof(Configuration);
+            var assembly = typeof(Configuration).Assembly;
 
             // The resource name is the default namespace plus file name, so renaming or moving
             // config.json makes the stream null and the read fails.
-            using (var reader = new StreamReader(assembly.GetTypeInfo().Assembly.GetManifestResourceStream("NorvaTra.Models.config.json")))
+            using (var reader = new StreamReader(assembly.GetManifestResourceStream("NorvaTra.Models.config.json")))
             {
                 // Property names in the JSON must match these classes; unmatched fields stay null
                 // rather than raising an error.

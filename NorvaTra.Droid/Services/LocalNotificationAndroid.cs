@@ -54,7 +54,7 @@ namespace NorvaTra.Droid.Services
         }
 
         [Obsolete]
-        public async void ScheduleNotification()
+        public void ScheduleNotification()
         {
             var title = Preferences.Get(AppConstants.ReminderTitleKey, null);
             if (title != null)
